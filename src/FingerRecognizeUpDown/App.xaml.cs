@@ -1,0 +1,6 @@
+namespace FingerRecognizeUpDown
+{
+    public partial class Application : System.Windows.Application
+    {
+    }
+}
