@@ -73,16 +73,11 @@ namespace Leap
         }
     }
 
+    // Tests post gestures ready-made, so the stand-in device has no recogniser for these settings to tune.
     public class Config
     {
-        private readonly Dictionary<string, float> values = new Dictionary<string, float>();
+        public void SetFloat(string key, float value) { }
 
-        public void SetFloat(string key, float value)
-        {
-            values[key] = value;
-        }
-
-        // The stand-in device reads no settings, so there is nothing to send it.
         public void Save() { }
     }
 
