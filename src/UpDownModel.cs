@@ -72,8 +72,8 @@ namespace FingerRecognizeUpDown
                     EllipseWidth = EllipseWidth + 10;
                     break;
                 case SwipeDirection.Down:
-                    EllipseHeight = EllipseHeight - 10;
-                    EllipseWidth = EllipseWidth - 10;
+                    EllipseHeight = System.Math.Max(0, EllipseHeight - 10);
+                    EllipseWidth = System.Math.Max(0, EllipseWidth - 10);
                     break;
             }
         }

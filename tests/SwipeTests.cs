@@ -12,6 +12,7 @@ public class SwipeTests
 
     public SwipeTests()
     {
+        model.EllipseWidth = model.EllipseHeight = 30;
         model.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
     }
 
@@ -20,20 +21,22 @@ public class SwipeTests
         return new Hand(Enumerable.Range(0, fingers).Select(i => new Vector(i * 20, 200, 0)).ToArray());
     }
 
-    private static SwipeGesture Swipe(float y)
+    private static SwipeGesture Swipe(float y, Gesture.GestureState state = Gesture.GestureState.STATE_STOP)
     {
-        return new SwipeGesture(new Vector(0, y, 0));
+        return new SwipeGesture(new Vector(0, y, 0), state);
     }
 
     [Theory]
-    [InlineData(1, 10)]
-    [InlineData(-1, -10)]
-    public void FiveFingerSwipeResizesTheCircle(float directionY, double change)
+    [InlineData(1, 40)]
+    [InlineData(-1, 20)]
+    public void FiveFingerSwipeResizesTheCircleOnce(float directionY, double size)
     {
-        Device.Post(new Frame(new[] { HandOf(5) }, Swipe(directionY)));
+        // One swipe over several frames.
+        foreach (var state in new[] { Gesture.GestureState.STATE_START, Gesture.GestureState.STATE_UPDATE, Gesture.GestureState.STATE_STOP })
+            Device.Post(new Frame(new[] { HandOf(5) }, Swipe(directionY, state)));
 
-        Assert.Equal(change, model.EllipseWidth);
-        Assert.Equal(change, model.EllipseHeight);
+        Assert.Equal(size, model.EllipseWidth);
+        Assert.Equal(size, model.EllipseHeight);
         Assert.Equal(new[] { "EllipseHeight", "EllipseWidth" }, changed);
     }
 
@@ -44,7 +47,7 @@ public class SwipeTests
         Device.Post(new Frame(new Hand[0], Swipe(1)));
         Device.Post(new Frame(new[] { HandOf(5) }));
 
-        Assert.Equal(0, model.EllipseWidth);
+        Assert.Equal(30, model.EllipseWidth);
         Assert.Empty(changed);
     }
 }

@@ -34,7 +34,7 @@ namespace FingerRecognizeUpDown
                 {
                     foreach (Leap.Gesture g in frame.Gestures())
                     {
-                        if (g.Type == Leap.Gesture.GestureType.TYPE_SWIPE)
+                        if (g.Type == Leap.Gesture.GestureType.TYPE_SWIPE && g.State == Leap.Gesture.GestureState.STATE_STOP)
                         {
                             var swipe = new Leap.SwipeGesture(g);
 

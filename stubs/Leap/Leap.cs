@@ -142,22 +142,28 @@ namespace Leap
     {
         public enum GestureType { TYPE_SWIPE }
 
-        protected Gesture(GestureType type)
+        public enum GestureState { STATE_START, STATE_UPDATE, STATE_STOP }
+
+        protected Gesture(GestureType type, GestureState state)
         {
             Type = type;
+            State = state;
         }
 
         public GestureType Type { get; private set; }
+
+        // A gesture lasts several frames: it starts, updates, then stops.
+        public GestureState State { get; private set; }
     }
 
     public class SwipeGesture : Gesture
     {
-        public SwipeGesture(Vector direction) : base(GestureType.TYPE_SWIPE)
+        public SwipeGesture(Vector direction, GestureState state) : base(GestureType.TYPE_SWIPE, state)
         {
             Direction = direction;
         }
 
-        public SwipeGesture(Gesture gesture) : this(((SwipeGesture)gesture).Direction) { }
+        public SwipeGesture(Gesture gesture) : this(((SwipeGesture)gesture).Direction, gesture.State) { }
 
         public Vector Direction { get; private set; }
     }
