@@ -42,15 +42,12 @@ namespace FingerRecognizeUpDown
             windowWidth = this.Width;
             windowHeight = this.Height;
 
-            Leap.Frame frame = leap.Frame();
             Leap.InteractionBox iBox = leap.Frame().InteractionBox;
 
             StylusPointCollection pointCollection;
 
-            foreach (Leap.Pointable pointerFinger in leap.Frame().Pointables)
+            foreach (Leap.Pointable pointable in leap.Frame().Pointables)
             {
-                Leap.Pointable pointable = pointerFinger;
-
                 Leap.Vector normalizedPoint = iBox.NormalizePoint(pointable.StabilizedTipPosition);
 
                 // scaling point according to the window size
